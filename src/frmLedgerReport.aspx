@@ -11,6 +11,7 @@
         <cc1:FTWebLiteral ID="lblLedgerReport" runat="server" Text="Transfer Fund - Ledger Report"></cc1:FTWebLiteral>
     </title>
     <link href="<%= CSSFolder %>" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="Scripts/frmLedgerReport.js"></script>
 </head>
 <body>
 <input type="hidden" id="hdDateTime" runat="server" />
@@ -90,7 +91,7 @@
                             <tr>
                                 <td>
                                     <div class="row pA2" style="width: 900px; overflow: auto">
-                                        <asp:GridView ID="grdLedgerReport" runat="server" AutoGenerateColumns="False" Width="100%" TabIndex="8" PageSize="10" EmptyDataText="No records found" OnPageIndexChanging="grdLedgerReport_PageIndexChanging" OnRowDataBound="grdLedgerReport_RowDataBound">
+                                        <asp:GridView ID="grdLedgerReport" runat="server" AutoGenerateColumns="False" Width="100%" TabIndex="8" AllowPaging="True" PageSize="10" EmptyDataText="No records found" OnPageIndexChanging="grdLedgerReport_PageIndexChanging" OnRowDataBound="grdLedgerReport_RowDataBound">
                                             <EmptyDataRowStyle CssClass="grdEmpty" />
                                             <HeaderStyle CssClass="grdHead txtbd stTxt" />
                                             <RowStyle CssClass="grdRows stTxt" />

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<div class="grdHead txtbd">Transfer Fund</div>
